@@ -1,0 +1,6 @@
+namespace EcosystemMapGenerator.Core.Domain.Model
+{
+    public class Actor : Agent
+    {
+    }
+}

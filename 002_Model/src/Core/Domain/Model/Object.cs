@@ -1,0 +1,8 @@
+using System;
+
+namespace EcosystemMapGenerator.Core.Domain.Model
+{
+    public class Object : Agent
+    {
+    }
+}
