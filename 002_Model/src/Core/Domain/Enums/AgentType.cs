@@ -1,0 +1,9 @@
+namespace EcosystemMapGenerator.Core.Domain.Enums
+{
+    public enum AgentType
+    {
+        NotDefined,
+        Actor,
+        Object
+    }
+}

@@ -1,0 +1,11 @@
+namespace EcosystemMapGenerator.Core.Domain.Enums
+{
+    public enum Cardinality
+    {
+        NotDefined,
+        OneToOne,
+        OneToMany,
+        ManyToOne,
+        ManyToMany
+    }
+}

@@ -1,0 +1,6 @@
+namespace EcosystemMapGenerator.Core.Domain.Interfaces
+{
+    public interface IIdentifiable
+    {
+    }
+}
