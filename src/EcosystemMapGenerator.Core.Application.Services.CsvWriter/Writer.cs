@@ -17,22 +17,22 @@ public static class Writer
         using (var writer = new ExcelWriter(memoryStream, CultureInfo.InvariantCulture))
         {
             writer.WriteEcosystemHeaderRecord();
-            foreach (var agents in ecosystem.Agents)
+            foreach (var agent in ecosystem.Agents)
             {
-                foreach (var role in agents.Roles)
+                foreach (var role in agent.Roles)
                 {
                     var interactions = ecosystem.Interactions.Where((interaction) => interaction.From.Id == role.Id);
                     foreach (var interaction in interactions)
                     {
                         foreach (var to in ecosystem.Agents.Where((agent) => agent.Roles.Any((role) => role.Id == interaction.To.Id)))
                         {
-                            writer.WriteField(agents.Name);
+                            writer.WriteField(agent.Name);
                             writer.WriteField(interaction.From.Name);
                             writer.WriteField(interaction.Label);
                             writer.WriteField(interaction.InteractionType.Name.Split("(")[0].Trim());
                             writer.WriteField(interaction.To.Name);
                             writer.WriteField(to.Name);
-                            writer.WriteReferences(agents, role, interaction);
+                            writer.WriteReferences(agent, role, interaction);
                             writer.NextRecord();
                         }
                     }
